@@ -46,6 +46,11 @@ namespace TikoluETT
         private static readonly HttpClient client = new HttpClient();
 
         /// <summary>
+        /// The page server's address, read once from the TIKOLU_SERVER environment variable.
+        /// </summary>
+        private static readonly string server = Environment.GetEnvironmentVariable("TIKOLU_SERVER") ?? "https://tikolu.net";
+
+        /// <summary>
         /// Sends the text as a JSON body with content and ignoreconflict fields. As async void it
         /// returns to the caller before the request finishes, and the response is not read.
         /// </summary>
@@ -59,13 +64,13 @@ namespace TikoluETT
 
             var content = new StringContent(JsonConvert.SerializeObject(values), Encoding.UTF8, "application/json");
 
-            var response = await client.PostAsync("https://tikolu.net/edit/" + page, content);
+            var response = await client.PostAsync(server + "/edit/" + page, content);
         }
 
         async Task<string> get(string page)
         {
             // The .text path returns the page body as plain text.
-            var response = await client.GetAsync("https://tikolu.net/edit/.text/" + page);
+            var response = await client.GetAsync(server + "/edit/.text/" + page);
 
             string responseContent = await response.Content.ReadAsStringAsync();
 
