@@ -116,7 +116,7 @@ namespace TikoluETT
         {
             string name = (string)pageList.SelectedItem;
 
-            this.post(name, contentBox.Text);
+            this.post(name, contentBox.Text.Replace("\r\n", "\n"));
         }
 
         private async void backupMenuItem_Click(object sender, EventArgs e)

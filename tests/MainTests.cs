@@ -84,12 +84,14 @@ namespace TikoluETT.Tests
         [Fact]
         public void SaveStoresTheTextBox()
         {
-            using (var form = Open("itc", "old"))
+            using (var form = Open("itc", "old\nlines\nhere"))
             {
                 var contentBox = form.Controls.OfType<TextBox>().Single();
-                Pump(() => contentBox.Text == "old");
+                Pump(() => contentBox.Text == "old\r\nlines\r\nhere");
+                var save = form.Menu.MenuItems[2].MenuItems[0];
+                Assert.Equal("old\nlines\nhere", Click(save, "itc"));
                 contentBox.Text = "new line";
-                Assert.Equal("new line", Click(form.Menu.MenuItems[2].MenuItems[0], "itc"));
+                Assert.Equal("new line", Click(save, "itc"));
             }
         }
 
