@@ -81,6 +81,8 @@ namespace TikoluETT
         {
             string name = (string)pageList.SelectedItem;
 
+            if (name == null) return;
+
             // Reads the current text first so the appended line goes after it.
             string text = await get(name);
 
@@ -92,6 +94,8 @@ namespace TikoluETT
         private async void antiOwoMenuItem_Click(object sender, EventArgs e)
         {
             string name = (string)pageList.SelectedItem;
+
+            if (name == null) return;
 
             string text = await get(name);
 
@@ -116,12 +120,16 @@ namespace TikoluETT
         {
             string name = (string)pageList.SelectedItem;
 
+            if (name == null) return;
+
             this.post(name, contentBox.Text.Replace("\r\n", "\n"));
         }
 
         private async void backupMenuItem_Click(object sender, EventArgs e)
         {
             string name = (string)pageList.SelectedItem;
+
+            if (name == null) return;
 
             string text = await get(name);
 

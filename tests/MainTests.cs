@@ -84,6 +84,11 @@ namespace TikoluETT.Tests
         [Fact]
         public void SaveStoresTheTextBox()
         {
+            PageServer.Pages[""] = "root";
+            using (var form = new Main())
+            {
+                form.Menu.MenuItems[2].MenuItems[0].PerformClick();
+            }
             using (var form = Open("itc", "old\nlines\nhere"))
             {
                 var contentBox = form.Controls.OfType<TextBox>().Single();
@@ -93,6 +98,7 @@ namespace TikoluETT.Tests
                 contentBox.Text = "new line";
                 Assert.Equal("new line", Click(save, "itc"));
             }
+            Assert.Equal("root", PageServer.Pages[""]);
         }
 
         [Fact]
