@@ -72,6 +72,9 @@ namespace TikoluETT
             // The .text path returns the page body as plain text.
             var response = await client.GetAsync(server + "/edit/.text/" + page);
 
+            // An error status throws, so its body is never taken for the page's text.
+            response.EnsureSuccessStatusCode();
+
             string responseContent = await response.Content.ReadAsStringAsync();
 
             return responseContent;
