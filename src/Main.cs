@@ -115,6 +115,9 @@ namespace TikoluETT
 
             string text = await get(name);
 
+            // Drops the answer if another page was selected while it loaded.
+            if ((string)pageList.SelectedItem != name) return;
+
             // Page text uses \n line breaks, but the multiline TextBox only breaks lines on \r\n.
             contentBox.Text = text.Replace("\n", "\r\n");
         }
