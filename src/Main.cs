@@ -64,7 +64,7 @@ namespace TikoluETT
 
             var content = new StringContent(JsonConvert.SerializeObject(values), Encoding.UTF8, "application/json");
 
-            var response = await client.PostAsync(server + "/edit/" + page, content);
+            await client.PostAsync(server + "/edit/" + page, content);
         }
 
         async Task<string> get(string page)
@@ -75,9 +75,7 @@ namespace TikoluETT
             // An error status throws, so its body is never taken for the page's text.
             response.EnsureSuccessStatusCode();
 
-            string responseContent = await response.Content.ReadAsStringAsync();
-
-            return responseContent;
+            return await response.Content.ReadAsStringAsync();
         }
 
         private async void appendTestMenuItem_Click(object sender, EventArgs e)
